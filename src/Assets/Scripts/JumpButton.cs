@@ -1,0 +1,27 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+public class JumpButton : MonoBehaviour
+{
+    //Script
+    public GameLeader Jump;
+
+
+    void Start()
+    {
+        Jump = GameObject.Find("GameLeader").GetComponent<GameLeader>();
+
+        gameObject.GetComponent<Button>().onClick.AddListener(StartJumpButton);
+    }
+
+    void StartJumpButton()
+    {
+        Jump.pointC += 1;
+        if (Jump.pointC > 1)
+        {
+            Jump.pointC -= 1;
+        }
+    }
+
+}

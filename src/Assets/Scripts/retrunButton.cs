@@ -1,0 +1,24 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class retrunButton : MonoBehaviour
+{
+    public GameBehavior Retrun;
+
+    void Start()
+    {
+        Retrun = GameObject.Find("GameManager").GetComponent<GameBehavior>();
+
+        gameObject.GetComponent<Button>().onClick.AddListener(StartretrunButton);
+    }
+
+    void StartretrunButton()
+    {
+        Retrun.pointD += 1;
+        if (Retrun.pointD > 1)
+        {
+            Retrun.pointD -= 1;
+        }
+    }
+
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+using UnityEngine.UI;//ボタンを押すための処理をするときは必ず入れる
+public class button1: MonoBehaviour {
+    public GameLeader Attack;
+    // Use this for initialization
+    void Start ()
+    {
+       
+        //ボタン
+        Attack = GameObject.Find("GameLeader").GetComponent<GameLeader>();
+        gameObject.GetComponent<Button>().onClick.AddListener(StartAttackButton);
+    }
+    private void StartAttackButton()
+    {
+        Attack.pointB += 1;
+        if (Attack.pointB >= 2){
+            Attack.pointB = 0;
+        }
+    }
+    
+}
