@@ -34,7 +34,7 @@ public class GameBehavior: MonoBehaviour
         Chance3 = GameObject.Find("dice3").GetComponent<dice3>();
         gameLeader = GameObject.Find("GameLeader").GetComponent<GameLeader>();
 
-        point = PlayerPrefs.GetInt(KEY_MP);//データ詰め込み
+        point = PlayerPrefs.GetInt(KEY_MP, point);//データ詰め込み
        mpcount = 0;
         count = 0;
     }
@@ -229,7 +229,7 @@ public class GameBehavior: MonoBehaviour
                             Debug.Log("Set!");
                         }
                     }
-                    if (score1 == 4 && score2 == 6 && score3 == 5)
+                    else if (score1 == 4 && score2 == 6 && score3 == 5)
                     {
                         delta += Time.deltaTime;
                         if (delta > span)
@@ -240,7 +240,7 @@ public class GameBehavior: MonoBehaviour
                             Debug.Log("Set!");
                         }
                     }
-                    if (score1 == 5 && score2 == 4 && score3 == 6)
+                    else if (score1 == 5 && score2 == 4 && score3 == 6)
                     {
                         delta += Time.deltaTime;
                         if (delta > span)
@@ -251,7 +251,7 @@ public class GameBehavior: MonoBehaviour
                             Debug.Log("Set!");
                         }
                     }
-                    if (score1 == 5 && score2 == 6 && score3 == 4)
+                    else if (score1 == 5 && score2 == 6 && score3 == 4)
                     {
                         delta += Time.deltaTime;
                         if (delta > span)
@@ -262,7 +262,7 @@ public class GameBehavior: MonoBehaviour
                             Debug.Log("Set!");
                         }
                     }
-                    if (score1 == 6 && score2 == 4 && score3 == 5)
+                    else if (score1 == 6 && score2 == 4 && score3 == 5)
                     {
                         delta += Time.deltaTime;
                         if (delta > span)
@@ -273,7 +273,7 @@ public class GameBehavior: MonoBehaviour
                             Debug.Log("Set!");
                         }
                     }
-                    if (score1 == 6 && score2 == 5 && score3 == 4)
+                    else if (score1 == 6 && score2 == 5 && score3 == 4)
                     {
                         delta += Time.deltaTime;
                         if (delta > span)
@@ -284,7 +284,7 @@ public class GameBehavior: MonoBehaviour
                             Debug.Log("Set!");
                         }
                     }
-                    if (score1 == 1 && score2 == 2 && score3 == 3)
+                    else if (score1 == 1 && score2 == 2 && score3 == 3)
                     {
                         delta += Time.deltaTime;
                         if (delta > span)
@@ -295,7 +295,7 @@ public class GameBehavior: MonoBehaviour
                             Debug.Log("Set!");
                         }
                     }
-                    if (score1 == 1 && score2 == 3 && score3 == 2)
+                    else if (score1 == 1 && score2 == 3 && score3 == 2)
                     {
                         delta += Time.deltaTime;
                         if (delta > span)
@@ -306,7 +306,7 @@ public class GameBehavior: MonoBehaviour
                             Debug.Log("Set!");
                         }
                     }
-                    if (score1 == 2 && score2 == 1 && score3 == 3)
+                    else if (score1 == 2 && score2 == 1 && score3 == 3)
                     {
                         delta += Time.deltaTime;
                         if (delta > span)
@@ -317,7 +317,7 @@ public class GameBehavior: MonoBehaviour
                             Debug.Log("Set!");
                         }
                     }
-                    if (score1 == 2 && score2 == 3 && score3 == 1)
+                    else if (score1 == 2 && score2 == 3 && score3 == 1)
                     {
                         delta += Time.deltaTime;
                         if (delta > span)
@@ -328,7 +328,7 @@ public class GameBehavior: MonoBehaviour
                             Debug.Log("Set!");
                         }
                     }
-                    if (score1 == 3 && score2 == 1 && score3 == 2)
+                    else if (score1 == 3 && score2 == 1 && score3 == 2)
                     {
                         delta += Time.deltaTime;
                         if (delta > span)
@@ -339,7 +339,7 @@ public class GameBehavior: MonoBehaviour
                             Debug.Log("Set!");
                         }
                     }
-                    if (score1 == 3 && score2 == 2 && score3 == 1)
+                    else if (score1 == 3 && score2 == 2 && score3 == 1)
                     {
                         delta += Time.deltaTime;
                         if (delta > span)
@@ -350,8 +350,7 @@ public class GameBehavior: MonoBehaviour
                             Debug.Log("Set!");
                         }
                     }
-                }
-                else {
+                    else {
                     
                     delta += Time.deltaTime;
                     if (delta > span)
@@ -374,6 +373,7 @@ public class GameBehavior: MonoBehaviour
                         }
                     }
                     
+                    }
                 }
             }
             

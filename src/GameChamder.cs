@@ -114,7 +114,7 @@ public class GameChamder: MonoBehaviour
             
             PlayerPrefs.SetInt(KEY_HP, Hp0);
             PlayerPrefs.Save();
-            if (Hp0 < 0)
+            if (Hp0 <= 0)
             {
 
                 Debug.Log("GameOver");

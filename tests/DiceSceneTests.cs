@@ -29,12 +29,13 @@ public class DiceSceneTests
         play.Run("wait 0.02");
         Assert.Equal(300, PlayerPrefs.GetInt("HP"));
         Assert.Equal(20, PlayerPrefs.GetInt("MP"));
+        Assert.Equal("HP: 1000 | 0 0 0 | MP:100", new Play("GameScene").Last);
     }
 
     [Fact]
     public void DownButtonTradesFiftyHpForFiftyMpUntilHpIsBelowZero()
     {
-        Play play = new Play("GameScene").Run("click DownButton", "wait 0.1");
+        Play play = new Play("GameScene", ("HP", 0), ("MP", 0)).Run("click DownButton", "wait 0.1");
         Assert.Equal("HP: -50 | 0 0 0 | MP:50", play.Last);
         Assert.Equal(-50, PlayerPrefs.GetInt("HP"));
         Assert.Equal(50, PlayerPrefs.GetInt("MP"));
@@ -46,7 +47,7 @@ public class DiceSceneTests
     [Fact]
     public void DownButtonTradesFourTimesAtMostAndNotWhileRolling()
     {
-        Play play = new Play("GameScene", ("HP", 1000));
+        Play play = new Play("GameScene", ("HP", 1000), ("MP", 0));
         for (int i = 0; i < 5; i++)
         {
             play.Run("click DownButton");
@@ -54,7 +55,7 @@ public class DiceSceneTests
         play.Run("wait 0.1");
         Assert.Equal("HP: 800 | 0 0 0 | MP:200", play.Last);
 
-        play = new Play("GameScene", ("HP", 1000)).Run("click AttackButton", "wait 0.1", "click DownButton", "wait 0.1");
+        play = new Play("GameScene", ("HP", 1000), ("MP", 0)).Run("click AttackButton", "wait 0.1", "click DownButton", "wait 0.1");
         Assert.Equal((1000, 0), (PlayerPrefs.GetInt("HP"), PlayerPrefs.GetInt("MP")));
     }
 
@@ -77,6 +78,7 @@ public class DiceSceneTests
     [Theory]
     [InlineData("0 0 180", "270 0 0", "0 0 270", "4 5 6", 100)]
     [InlineData("0 0 90", "90 0 0", "0 0 0", "1 2 3", -50)]
+    [InlineData("90 0 0", "90 0 0", "0 0 0", "2 2 3", 50)]
     public void FacesScoreTheMpAfterFourCatchesAndNineSeconds(string dice, string dice2, string dice3, string faces, int mp)
     {
         Play play = Rolled(dice, dice2, dice3, 4).Run("wait 8.9");
@@ -87,6 +89,14 @@ public class DiceSceneTests
         int scored = Array.IndexOf(lines, "HP: 100 | " + faces + " | MP:" + mp);
         Assert.True(scored > 0);
         Assert.Equal("scene GardScene", lines[scored + 1]);
+    }
+
+    [Fact]
+    public void OtherFacesEmptyTheMpOrRollAgainAndTheGuardSceneLoads()
+    {
+        Play play = Rolled("0 0 90", "90 0 0", "0 0 180", 4).Run("wait 14");
+        Assert.Contains("scene GardScene", play.Lines);
+        Assert.Contains(PlayerPrefs.GetInt("MP"), new[] { 0, 250 });
     }
 
     [Fact]

@@ -36,6 +36,7 @@ public class GuardSceneTests
         }
         Assert.Equal("scene OverScene", play.Last);
         Assert.Equal(0, PlayerPrefs.GetInt("count"));
+        Assert.Equal("scene OverScene", new Play("GardScene", ("HP", 0)).Last);
 
         play = new Play("GardScene", ("HP", 1000)).Run("wait 3.1");
         Assert.DoesNotContain(Engine.Scene, o => o.name.StartsWith("Chaser"));

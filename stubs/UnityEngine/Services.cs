@@ -20,9 +20,9 @@ namespace UnityEngine
     {
         static readonly Dictionary<string, int> values = new Dictionary<string, int>();
 
-        public static int GetInt(string key)
+        public static int GetInt(string key, int defaultValue = 0)
         {
-            return values.TryGetValue(key, out int value) ? value : 0;
+            return values.TryGetValue(key, out int value) ? value : defaultValue;
         }
 
         public static void SetInt(string key, int value)

@@ -34,7 +34,7 @@ public class GameLeader : MonoBehaviour
         Chance2 = GameObject.Find("dice2").GetComponent<dice2>();
         Chance3 = GameObject.Find("dice3").GetComponent<dice3>();
 
-        point = PlayerPrefs.GetInt(KEY_HP);
+        point = PlayerPrefs.GetInt(KEY_HP, point);
 
         house = 0;
 
