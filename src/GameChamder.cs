@@ -60,37 +60,37 @@ public class GameChamder: MonoBehaviour
     void Update()
     {
         switch (count) {
-            case int n when n == 0:
+            case 0:
                 mobP.level = 0;
                 break;
-            case int n when n == 1:
+            case 1:
                 mobP.level = 1;
                 break;
-            case int n when n == 2:
+            case 2:
                 mobP.level = 2;
                 break;
-            case int n when n == 3:
+            case 3:
                 mobP.level = 3;
                 break;
-            case int n when n == 4:
+            case 4:
                 mobP.level = 4;
                 break;
-            case int n when n == 5:
+            case 5:
                 mobP.level = 5;
                 break;
-            case int n when n == 6:
+            case 6:
                 mobP.level = 6;
                 break;
-            case int n when n == 7:
+            case 7:
                 mobP.level = 7;
                 break;
-            case int n when n == 8:
+            case 8:
                 mobP.level = 8;
                 break;
         }
         //時間経過
         delta += Time.deltaTime;
-        intb = (int)Mathf.FloorToInt(delta);
+        intb = Mathf.FloorToInt(delta);
         inta += intb; if (delta > 1) { delta = 0;intb = 0; }
         PlayerPrefs.SetInt(KEY_TIME, inta);
         PlayerPrefs.Save();
