@@ -12,7 +12,7 @@ public class DownButton : MonoBehaviour {
     }
     private void StartDownButton()
     {
-        Down.pointA = 1;
+        Down.HpTrade = 1;
     }
    
 }

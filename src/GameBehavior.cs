@@ -8,7 +8,7 @@ public class GameBehavior: MonoBehaviour
     int score1, score2, score3;
     int point = 100;
     int point2;
-    int point3;
+    int mpTrade;
     public string labelText = "出目";
     float span = 9;//出目を表示する時間
     public DiceRoller Chance1;
@@ -17,7 +17,7 @@ public class GameBehavior: MonoBehaviour
     int riset;
     int diceget;
     int count;
-    int quih;
+    int returnMp;
     public PointDisplay pointIN1;
     public PointDisplay pointIN2;
     public PointDisplay pointIN3;
@@ -38,17 +38,17 @@ public class GameBehavior: MonoBehaviour
        mpcount = 0;
         count = 0;
     }
-    public int pointIN
+    public int MpTrade
     {
-        get { return point3; }
-        set { point3 = value;
-            if (point3 == 1 && mpcount < 4)
+        get { return mpTrade; }
+        set { mpTrade = value;
+            if (mpTrade == 1 && mpcount < 4)
             { point += 50; mpcount+=1;
                  PlayerPrefs.SetInt(KEY_MP, point);
                  PlayerPrefs.Save();
 
             }
-            if (point3 == 2 && mpcount > -4)
+            if (mpTrade == 2 && mpcount > -4)
             { point -= 50; mpcount -= 1;PlayerPrefs.SetInt(KEY_MP, point);
                 PlayerPrefs.Save();
             }
@@ -101,12 +101,12 @@ public class GameBehavior: MonoBehaviour
             delta = 0;
         }
     }
-    public int pointD
+    public int ReturnMp
     {
-        get { return quih; }
+        get { return returnMp; }
         set
         {
-            quih = value;
+            returnMp = value;
             gameLeader.Bonus = point;
             point = 0;
         }

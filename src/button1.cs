@@ -12,9 +12,9 @@ public class button1: MonoBehaviour {
     }
     private void StartAttackButton()
     {
-        Attack.pointB += 1;
-        if (Attack.pointB >= 2){
-            Attack.pointB = 0;
+        Attack.RollState += 1;
+        if (Attack.RollState >= 2){
+            Attack.RollState = 0;
         }
     }
     

@@ -49,7 +49,7 @@ public class GameLeader : MonoBehaviour
     }
 
 
-    public int pointA
+    public int HpTrade
     {
         get { return pointmain; }
         set
@@ -67,7 +67,7 @@ public class GameLeader : MonoBehaviour
                             point -= 50;
                             hppoint += 1;
 
-                            gameManager.pointIN = 1;
+                            gameManager.MpTrade = 1;
                         }
 
                     }
@@ -86,7 +86,7 @@ public class GameLeader : MonoBehaviour
                             point += 50;
                             hppoint -= 1;
 
-                            gameManager.pointIN = 2;
+                            gameManager.MpTrade = 2;
                         }
 
                     }
@@ -97,7 +97,7 @@ public class GameLeader : MonoBehaviour
         }
     }
 
-    public int pointB
+    public int RollState
     {
         get { return pointsub; }
         set
@@ -108,7 +108,7 @@ public class GameLeader : MonoBehaviour
 
     }
 
-    public int pointC
+    public int jumpIN
     {
         get { return pointsurd; }
         set

@@ -17,10 +17,10 @@ public class JumpButton : MonoBehaviour
 
     void StartJumpButton()
     {
-        Jump.pointC += 1;
-        if (Jump.pointC > 1)
+        Jump.jumpIN += 1;
+        if (Jump.jumpIN > 1)
         {
-            Jump.pointC -= 1;
+            Jump.jumpIN -= 1;
         }
     }
 

@@ -14,10 +14,10 @@ public class retrunButton : MonoBehaviour
 
     void StartretrunButton()
     {
-        Retrun.pointD += 1;
-        if (Retrun.pointD > 1)
+        Retrun.ReturnMp += 1;
+        if (Retrun.ReturnMp > 1)
         {
-            Retrun.pointD -= 1;
+            Retrun.ReturnMp -= 1;
         }
     }
 
