@@ -6,15 +6,15 @@ using UnityEngine.SceneManagement;
 public class GameChamder: MonoBehaviour
 {
     int span = 10;      //レベルが上がるまでの時間
-    int count = 1;    //レベルIN
+    int level = 1;    //レベルIN
     int damege;       //ダメージを受ける
-    int chach;        //反射する
+    int charge;        //反射する
     int shield;     //持ちポイント
-    int Hp0;        //体力の数値
+    int hp;        //体力の数値
     public mobGenerater mobP;
     float delta;     //カウントの帰着点
-    int inta;           //時間経過のin入れ用
-    int intb;
+    int time;           //時間経過のin入れ用
+    int seconds;
     readonly string KEY_MP = "MP";  //持ちポイントを読み込む
     readonly string KEY_HP = "HP";  //体力を読み込む
     readonly string KEY_COUNT = "count";//何を保存するか
@@ -26,9 +26,9 @@ public class GameChamder: MonoBehaviour
     {
         mobP = GameObject.Find("mobGenerater").GetComponent<mobGenerater>();
         shield = PlayerPrefs.GetInt(KEY_MP);//データ詰め込み
-        Hp0 = PlayerPrefs.GetInt(KEY_HP);
-        count = PlayerPrefs.GetInt(KEY_COUNT);
-        inta = PlayerPrefs.GetInt(KEY_TIME);
+        hp = PlayerPrefs.GetInt(KEY_HP);
+        level = PlayerPrefs.GetInt(KEY_COUNT);
+        time = PlayerPrefs.GetInt(KEY_TIME);
     }
     public int Paused
     {
@@ -46,20 +46,20 @@ public class GameChamder: MonoBehaviour
     }
     public int Charge
     {
-        get { return chach; }
-        set { chach = value; }
+        get { return charge; }
+        set { charge = value; }
     }
     private void OnGUI()
     {
         GUI.skin.GetStyle("Box").fontSize = 50;
-        GUI.Box(new Rect(100, 88, 400, 60), "TIME :" + inta);
-        GUI.Box(new Rect(100, 158, 400, 60), "LV :" + count);
-        GUI.Box(new Rect(100, 238, 400, 60), "HP :" + Hp0 );
+        GUI.Box(new Rect(100, 88, 400, 60), "TIME :" + time);
+        GUI.Box(new Rect(100, 158, 400, 60), "LV :" + level);
+        GUI.Box(new Rect(100, 238, 400, 60), "HP :" + hp );
         GUI.Box(new Rect(100, 308, 400, 60), "MP :" + shield );
     }
     void Update()
     {
-        switch (count) {
+        switch (level) {
             case 0:
                 mobP.level = 0;
                 break;
@@ -90,31 +90,31 @@ public class GameChamder: MonoBehaviour
         }
         //時間経過
         delta += Time.deltaTime;
-        intb = Mathf.FloorToInt(delta);
-        inta += intb; if (delta > 1) { delta = 0;intb = 0; }
-        PlayerPrefs.SetInt(KEY_TIME, inta);
+        seconds = Mathf.FloorToInt(delta);
+        time += seconds; if (delta > 1) { delta = 0;seconds = 0; }
+        PlayerPrefs.SetInt(KEY_TIME, time);
         PlayerPrefs.Save();
-        if (inta > span) 
-        { inta= 0;
-            count += 1;
-            PlayerPrefs.SetInt(KEY_TIME, inta);
-            PlayerPrefs.SetInt(KEY_COUNT, count);
+        if (time > span) 
+        { time= 0;
+            level += 1;
+            PlayerPrefs.SetInt(KEY_TIME, time);
+            PlayerPrefs.SetInt(KEY_COUNT, level);
             PlayerPrefs.Save();
-            if (count > 8&&Hp0>0)
+            if (level > 8&&hp>0)
             { SceneManager.LoadScene("ClearScene"); }
             else{SceneManager.LoadScene("GameScene");}
             
         }
-        Debug.Log(Hp0);
+        Debug.Log(hp);
         //HPカウント処理
         if (shield <= damege) //ガード < ダメージ
             {
-                Hp0 -= (damege - shield);
+                hp -= (damege - shield);
                 damege = 0;
             
-            PlayerPrefs.SetInt(KEY_HP, Hp0);
+            PlayerPrefs.SetInt(KEY_HP, hp);
             PlayerPrefs.Save();
-            if (Hp0 <= 0)
+            if (hp <= 0)
             {
 
                 Debug.Log("GameOver");
@@ -130,9 +130,9 @@ public class GameChamder: MonoBehaviour
         {
             Time.timeScale = 0;
             PlayerPrefs.SetInt(KEY_MP, shield);
-            PlayerPrefs.SetInt(KEY_HP, Hp0);
-            PlayerPrefs.SetInt(KEY_COUNT, count);
-            PlayerPrefs.SetInt(KEY_TIME, inta);
+            PlayerPrefs.SetInt(KEY_HP, hp);
+            PlayerPrefs.SetInt(KEY_COUNT, level);
+            PlayerPrefs.SetInt(KEY_TIME, time);
             PlayerPrefs.Save();
         }
     }

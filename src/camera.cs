@@ -4,7 +4,7 @@ using UnityEngine;
 
 public class camera : MonoBehaviour
 {
-    int riset;
+    int riseLevel;
     float speed = 0.15f;
     // Use this for initialization
     void Start(){
@@ -13,13 +13,13 @@ public class camera : MonoBehaviour
      }
     public int RiseLevel
     {
-        get { return riset; }
-        set {   riset = value; Debug.Log("cameraIN");}
+        get { return riseLevel; }
+        set {   riseLevel = value; Debug.Log("cameraIN");}
     }
     // Update is called once per frame
     void Update()
     {
-        if (riset > 0)
+        if (riseLevel > 0)
         {
             transform.position = new Vector3(transform.position.x, transform.position.y, speed);
             speed /= 2;

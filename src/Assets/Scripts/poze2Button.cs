@@ -13,9 +13,9 @@ public class poze2Button : MonoBehaviour
     const string KEY_TIME = "time";
 
     int shield;
-    int Hp0;
-    int count;
-    int intb;
+    int hp;
+    int level;
+    int time;
 
 
 
@@ -27,17 +27,17 @@ public class poze2Button : MonoBehaviour
 
         shield = PlayerPrefs.GetInt(KEY_MP);
 
-        Hp0 = PlayerPrefs.GetInt(KEY_HP);
+        hp = PlayerPrefs.GetInt(KEY_HP);
 
-        count = PlayerPrefs.GetInt(KEY_COUNT);
+        level = PlayerPrefs.GetInt(KEY_COUNT);
 
-        intb = PlayerPrefs.GetInt(KEY_TIME);
+        time = PlayerPrefs.GetInt(KEY_TIME);
 
-        Debug.Log(intb);
+        Debug.Log(time);
 
         Debug.Log(shield);
-        Debug.Log(Hp0);
-        Debug.Log(count);
+        Debug.Log(hp);
+        Debug.Log(level);
     }
 
 
@@ -52,9 +52,9 @@ public class poze2Button : MonoBehaviour
 
 
         PlayerPrefs.SetInt(KEY_MP, shield);
-        PlayerPrefs.SetInt(KEY_HP, Hp0);
-        PlayerPrefs.SetInt(KEY_COUNT, count);
-        PlayerPrefs.SetInt(KEY_TIME, intb);
+        PlayerPrefs.SetInt(KEY_HP, hp);
+        PlayerPrefs.SetInt(KEY_COUNT, level);
+        PlayerPrefs.SetInt(KEY_TIME, time);
         PlayerPrefs.SetInt(KEY_SCENE, 1);
         PlayerPrefs.Save();
 

@@ -12,8 +12,8 @@ public class pozeButton : MonoBehaviour
     const string KEY_SCENE = "scene";
 
     int shield;
-    int Hp0;
-    int count;
+    int hp;
+    int level;
 
 
 
@@ -25,13 +25,13 @@ public class pozeButton : MonoBehaviour
 
         shield = PlayerPrefs.GetInt(KEY_MP);
 
-        Hp0 = PlayerPrefs.GetInt(KEY_HP);
+        hp = PlayerPrefs.GetInt(KEY_HP);
 
-        count = PlayerPrefs.GetInt(KEY_COUNT);
+        level = PlayerPrefs.GetInt(KEY_COUNT);
 
         Debug.Log(shield);
-        Debug.Log(Hp0);
-        Debug.Log(count);
+        Debug.Log(hp);
+        Debug.Log(level);
     }
 
 
@@ -46,8 +46,8 @@ public class pozeButton : MonoBehaviour
 
 
         PlayerPrefs.SetInt(KEY_MP, shield);
-        PlayerPrefs.SetInt(KEY_HP, Hp0);
-        PlayerPrefs.SetInt(KEY_COUNT, count);
+        PlayerPrefs.SetInt(KEY_HP, hp);
+        PlayerPrefs.SetInt(KEY_COUNT, level);
         PlayerPrefs.SetInt(KEY_SCENE, 0);
         PlayerPrefs.Save();
 
